@@ -11,6 +11,7 @@ public class LevelPass : MonoBehaviour
 	// Use this for initialization
 	void Start () {
     GameUtility.IsGameOver = false;	
+    GameUtility.level_coins = 0;
 	}
 
   void OnTriggerEnter(Collider other)

@@ -43,11 +43,11 @@ public class GameTests
   }
 
   [Fact]
-  public void OnlyTheHighestUnlockedLevelUnlocksAnotherUpToFour()
+  public void OnlyTheHighestUnlockedLevelUnlocksAnotherUpToFourAndEachPays300()
   {
     Assert.StartsWith("scene 4, unlocked 0, coins 3300,", Run("load 4;enter car;wait 2")[^1]);
     var levels = string.Concat(Enumerable.Range(3, 5).Select(n => $"load {n};enter car;wait 2;"));
-    Assert.StartsWith("scene 7, unlocked 4,", Run(levels)[^1]);
+    Assert.StartsWith("scene 7, unlocked 4, coins 4500,", Run(levels)[^1]);
   }
 
   [Fact]
